@@ -45,9 +45,10 @@ namespace AppApproval.Tests
             string uid = site.AddRequest(@"CONTOSO\carol", "GIMP", "images");
             string page = Site.Decide(uid, decision, "checked by IT").Content.ReadAsStringAsync().Result;
             Assert.DoesNotContain("btnSubmit", page);
-            Assert.Equal(state, site.Request(uid)["CurrentState"]);
-            Assert.Equal("checked by IT", site.Request(uid)["ApproverComments"]);
-            Assert.Equal("images", site.Request(uid)["Comments"]);
+            var request = site.Request(uid);
+            Assert.Equal(state, request["CurrentState"]);
+            Assert.Equal("checked by IT", request["ApproverComments"]);
+            Assert.Equal("images", request["Comments"]);
             Assert.Contains("No pending application request", Site.Browser().GetStringAsync("Default.aspx?UID=" + uid).Result);
         }
 
