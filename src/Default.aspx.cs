@@ -84,12 +84,14 @@ namespace AppApproval
             foreach (ManagementObject mo in queryCollection)
             {    
                 
-                strUser = mo["User"].ToString();
-                strAppR = mo["Application"].ToString();
-                strAppC = mo["Comments"].ToString();
+                strUser = Convert.ToString(mo["User"]);
+                strAppR = Convert.ToString(mo["Application"]);
+                strAppC = Convert.ToString(mo["Comments"]);
 
                
             }
+            queryCollection.Dispose();
+            searcher.Dispose();
 
             lblUser.Text = strUser;
             lblApplication.Text = strAppR;
@@ -116,9 +118,9 @@ namespace AppApproval
                 //vars to go into the approval object
                 foreach (ManagementObject mo in queryCollection)
                 {
-                    strUser = mo["User"].ToString();
-                    strAppR = mo["Application"].ToString();
-                    strAppC = mo["Comments"].ToString();
+                    strUser = Convert.ToString(mo["User"]);
+                    strAppR = Convert.ToString(mo["Application"]);
+                    strAppC = Convert.ToString(mo["Comments"]);
 
                     ManagementBaseObject inParams = mo.GetMethodParameters(sApprove);
                     // Add the input parameters.
@@ -126,6 +128,8 @@ namespace AppApproval
                     // Execute the method.
                        mo.InvokeMethod(sApprove, inParams, null);
                 }
+                queryCollection.Dispose();
+                searcher.Dispose();
 
                 if (sRB == "True")
                 {
@@ -248,7 +252,16 @@ namespace AppApproval
                         }
 
                     mypipeline.Commands.Add(Mycommands);
-                    Collection<PSObject> psInvokeResult = mypipeline.Invoke();
+                    try
+                    {
+                        Collection<PSObject> psInvokeResult = mypipeline.Invoke();
+                    }
+                    finally
+                    {
+                        mypipeline.Dispose();
+                        Myruspaceinovoke.Dispose();
+                        Myrunspace.Dispose();
+                    }
 
                 }                             
         }

@@ -1,7 +1,8 @@
 // STAND-IN for System.Management.Automation (Windows PowerShell), which does not run under Mono.
 // It holds only the members AppApproval calls, and hands each pipeline's commands to pwsh (PowerShell 7,
 // found on PATH): every Command runs as a script with its CommandParameters as named parameters, the
-// script's output lines come back as PSObjects, and a script that fails makes Invoke throw.
+// script's output lines come back as PSObjects, and a script that fails makes Invoke throw. Runspaces hold no
+// threads here: each Invoke runs and ends its own pwsh, so Dispose has nothing to release.
 using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.Management.Automation.Runspaces;
@@ -24,9 +25,13 @@ namespace System.Management.Automation
         }
     }
 
-    public class RunspaceInvoke
+    public class RunspaceInvoke : IDisposable
     {
         public RunspaceInvoke(Runspace runspace)
+        {
+        }
+
+        public void Dispose()
         {
         }
     }
@@ -50,9 +55,13 @@ namespace System.Management.Automation.Runspaces
         }
     }
 
-    public class Runspace
+    public class Runspace : IDisposable
     {
         public void Open()
+        {
+        }
+
+        public void Dispose()
         {
         }
 
@@ -87,7 +96,7 @@ namespace System.Management.Automation.Runspaces
         }
     }
 
-    public class Pipeline
+    public class Pipeline : IDisposable
     {
         public Pipeline()
         {
@@ -128,6 +137,10 @@ namespace System.Management.Automation.Runspaces
                     throw new InvalidOperationException("The script failed: " + errors.Result);
             }
             return output;
+        }
+
+        public void Dispose()
+        {
         }
     }
 }

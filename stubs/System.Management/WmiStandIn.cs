@@ -5,9 +5,10 @@
 //   [SMS_UserApplicationRequest]
 //   RequestGuid = 6F0E7C3A-3E0B-4C59-9E57-2D2B1A0C9F11
 //   CurrentState = 1
+// An empty value is a property that holds null, as WMI gives for a string that was never set.
 // Queries "SELECT * FROM class WHERE a = 1 and b = 'text'" (WQL's \\ and \' escapes) are answered from that file;
 // SMS_UserApplicationRequest's Approve and Deny set CurrentState to 4 or 3, keep the comments as ApproverComments
-// and write the file back.
+// and write the file back. Searchers and collections hold no handles here, so their Dispose has nothing to release.
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
@@ -60,7 +61,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private static readonly Regex Select = new Regex(@"^\s*SELECT\s+\*\s+FROM\s+(\w+)(?:\s+WHERE\s+(.*?))?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private static readonly Regex Condition = new Regex(@"\G\s*(\w+)\s*=\s*(?:'((?:[^'\\]|\\.)*)'|([^\s']+))(?:\s+and\s+(?=\S)|\s*$)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
@@ -101,9 +102,13 @@ namespace System.Management
             }
             return new ManagementObjectCollection(found);
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> items;
 
@@ -120,6 +125,10 @@ namespace System.Management
         public IEnumerator GetEnumerator()
         {
             return items.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
         }
     }
 
@@ -161,7 +170,10 @@ namespace System.Management
                 if (text.StartsWith("[") && text.EndsWith("]"))
                     all.Add(new ManagementObject { ClassName = text.Substring(1, text.Length - 2).Trim(), fileName = fileName, all = all });
                 else if (equals > 0 && all.Count > 0)
-                    all[all.Count - 1].Properties[text.Substring(0, equals).Trim()] = text.Substring(equals + 1).Trim();
+                {
+                    string value = text.Substring(equals + 1).Trim();
+                    all[all.Count - 1].Properties[text.Substring(0, equals).Trim()] = value.Length == 0 ? null : value;
+                }
             }
             return all;
         }

@@ -17,14 +17,16 @@ namespace AppApproval.Tests
             this.site = site;
         }
 
-        [Fact]
-        public void ReviewShowsThePendingRequest()
+        [Theory]
+        [InlineData("for the build scripts")]
+        [InlineData("")]
+        public void ReviewShowsThePendingRequest(string comments)
         {
-            string uid = site.AddRequest(@"CONTOSO\alice", "Notepad++", "for the build scripts");
+            string uid = site.AddRequest(@"CONTOSO\alice", "Notepad++", comments);
             string page = Site.Browser().GetStringAsync("Default.aspx?UID=" + uid).Result;
             Assert.Contains(@"id=""ctl00_MainContent_lblUser"">CONTOSO\alice<", page);
             Assert.Contains(@"id=""ctl00_MainContent_lblApplication"">Notepad++<", page);
-            Assert.Contains(@"id=""ctl00_MainContent_lblComment"">for the build scripts<", page);
+            Assert.Contains(@"id=""ctl00_MainContent_lblComment"">" + comments + "<", page);
         }
 
         [Theory]
@@ -38,17 +40,17 @@ namespace AppApproval.Tests
         }
 
         [Theory]
-        [InlineData("Approve", "4")]
-        [InlineData("Deny", "3")]
-        public void DecisionChangesTheRequest(string decision, string state)
+        [InlineData("Approve", "4", "images")]
+        [InlineData("Deny", "3", "")]
+        public void DecisionChangesTheRequest(string decision, string state, string comments)
         {
-            string uid = site.AddRequest(@"CONTOSO\carol", "GIMP", "images");
+            string uid = site.AddRequest(@"CONTOSO\carol", "GIMP", comments);
             string page = Site.Decide(uid, decision, "checked by IT").Content.ReadAsStringAsync().Result;
             Assert.DoesNotContain("btnSubmit", page);
             var request = site.Request(uid);
             Assert.Equal(state, request["CurrentState"]);
             Assert.Equal("checked by IT", request["ApproverComments"]);
-            Assert.Equal("images", request["Comments"]);
+            Assert.Equal(comments, request["Comments"]);
             Assert.Contains("No pending application request", Site.Browser().GetStringAsync("Default.aspx?UID=" + uid).Result);
         }
 
