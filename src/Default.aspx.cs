@@ -61,8 +61,6 @@ namespace AppApproval
         //if no request is found it serves the NoUID page
         private void Page_Load(object sender, EventArgs e)
         {
-            Uri oUrl = Request.Url;
-            string sUrl = oUrl.AbsoluteUri.ToString();
             sUID = Request.QueryString.Get("UID");
 
             ConnectionOptions options = new ConnectionOptions();
@@ -105,7 +103,7 @@ namespace AppApproval
 
             //strings grabed from web form
             string sApprove = ddlApprove.SelectedItem.ToString();
-            string sComments = txtComments.Text.ToString();
+            string sComments = txtComments.Text;
                 
                 //connects to WMI
                 ManagementScope scope = new ManagementScope(@"\\" + sSiteServer + @"\root\sms\Site_" + sSiteCode);
@@ -133,15 +131,14 @@ namespace AppApproval
 
                 if (sRB == "True")
                 {
-                    string scoRESTURL = sSCORCH;
                     Guid runbookId = new Guid(sRBUID);
                     //define the guid of the runbook we want to start.
-                    OrchestratorContext orchContext = new OrchestratorContext(new Uri(scoRESTURL));
+                    OrchestratorContext orchContext = new OrchestratorContext(new Uri(sSCORCH));
                     orchContext.Credentials = CredentialCache.DefaultCredentials;
                     
                     IQueryable<RunbookParameter> runbookParameters =
                             orchContext.RunbookParameters.Where(runbookParam => runbookParam.RunbookId == runbookId &&
-                                runbookParam.Direction == "In") as IQueryable<RunbookParameter>;
+                                runbookParam.Direction == "In");
                     
 
                     //get the input parameters of the runbook.
@@ -215,46 +212,41 @@ namespace AppApproval
                         }
                         else
                         {
-                            CommandParameter PSUsername = new CommandParameter(PSUser, strUser);
-                            Mycommands.Parameters.Add(PSUsername);
+                            Mycommands.Parameters.Add(new CommandParameter(PSUser, strUser));
                         }
                     if (string.IsNullOrEmpty(PSApplication))
                         {
                         }
                         else
                         {
-                            CommandParameter PSApp = new CommandParameter(PSApplication, strAppR);
-                            Mycommands.Parameters.Add(PSApp);
+                            Mycommands.Parameters.Add(new CommandParameter(PSApplication, strAppR));
                         }
                     if (string.IsNullOrEmpty(PSUserComments))
                         {
                         }
                         else
                         { 
-                            CommandParameter PSUserCom = new CommandParameter(PSUserComments, strAppC);
-                            Mycommands.Parameters.Add(PSUserCom);
+                            Mycommands.Parameters.Add(new CommandParameter(PSUserComments, strAppC));
                         }
                     if (string.IsNullOrEmpty(PSAppComments))
                         {
                         }
                         else
                         { 
-                            CommandParameter PSAppCom = new CommandParameter(PSAppComments, sComments);
-                            Mycommands.Parameters.Add(PSAppCom);
+                            Mycommands.Parameters.Add(new CommandParameter(PSAppComments, sComments));
                         }
                     if (string.IsNullOrEmpty(PSAppAproveDeny))
                         {
                         }
                         else
                         { 
-                            CommandParameter PSAction = new CommandParameter(PSAppAproveDeny, sApprove);
-                            Mycommands.Parameters.Add(PSAction);
+                            Mycommands.Parameters.Add(new CommandParameter(PSAppAproveDeny, sApprove));
                         }
 
                     mypipeline.Commands.Add(Mycommands);
                     try
                     {
-                        Collection<PSObject> psInvokeResult = mypipeline.Invoke();
+                        mypipeline.Invoke();
                     }
                     finally
                     {
