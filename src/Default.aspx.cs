@@ -101,7 +101,7 @@ namespace AppApproval
         {
             btnSubmit.Visible = false;
 
-            //strings grabed from web form
+            //strings grabbed from web form
             string sApprove = ddlApprove.SelectedItem.ToString();
             string sComments = txtComments.Text;
                 
@@ -200,59 +200,59 @@ namespace AppApproval
                 }
                 if (sPS == "True")
                 {
-                    RunspaceConfiguration Shellconfigration = RunspaceConfiguration.Create();
-                    Runspace Myrunspace = RunspaceFactory.CreateRunspace(Shellconfigration);
-                    Myrunspace.Open();
-                    RunspaceInvoke Myruspaceinovoke = new RunspaceInvoke(Myrunspace);
-                    Pipeline mypipeline = Myrunspace.CreatePipeline();
-                    Command Mycommands = new Command(ScriptPath);  //this is teh PS file path
-                    // Input Parater
+                    RunspaceConfiguration runspaceConfiguration = RunspaceConfiguration.Create();
+                    Runspace runspace = RunspaceFactory.CreateRunspace(runspaceConfiguration);
+                    runspace.Open();
+                    RunspaceInvoke runspaceInvoke = new RunspaceInvoke(runspace);
+                    Pipeline pipeline = runspace.CreatePipeline();
+                    Command command = new Command(ScriptPath);  //this is the PS file path
+                    // Input Parameters
                     if (string.IsNullOrEmpty(PSUser))
                         {
                         }
                         else
                         {
-                            Mycommands.Parameters.Add(new CommandParameter(PSUser, strUser));
+                            command.Parameters.Add(new CommandParameter(PSUser, strUser));
                         }
                     if (string.IsNullOrEmpty(PSApplication))
                         {
                         }
                         else
                         {
-                            Mycommands.Parameters.Add(new CommandParameter(PSApplication, strAppR));
+                            command.Parameters.Add(new CommandParameter(PSApplication, strAppR));
                         }
                     if (string.IsNullOrEmpty(PSUserComments))
                         {
                         }
                         else
                         { 
-                            Mycommands.Parameters.Add(new CommandParameter(PSUserComments, strAppC));
+                            command.Parameters.Add(new CommandParameter(PSUserComments, strAppC));
                         }
                     if (string.IsNullOrEmpty(PSAppComments))
                         {
                         }
                         else
                         { 
-                            Mycommands.Parameters.Add(new CommandParameter(PSAppComments, sComments));
+                            command.Parameters.Add(new CommandParameter(PSAppComments, sComments));
                         }
                     if (string.IsNullOrEmpty(PSAppAproveDeny))
                         {
                         }
                         else
                         { 
-                            Mycommands.Parameters.Add(new CommandParameter(PSAppAproveDeny, sApprove));
+                            command.Parameters.Add(new CommandParameter(PSAppAproveDeny, sApprove));
                         }
 
-                    mypipeline.Commands.Add(Mycommands);
+                    pipeline.Commands.Add(command);
                     try
                     {
-                        mypipeline.Invoke();
+                        pipeline.Invoke();
                     }
                     finally
                     {
-                        mypipeline.Dispose();
-                        Myruspaceinovoke.Dispose();
-                        Myrunspace.Dispose();
+                        pipeline.Dispose();
+                        runspaceInvoke.Dispose();
+                        runspace.Dispose();
                     }
 
                 }                             
