@@ -46,8 +46,8 @@ namespace AppApproval
         
         //vars needed later
         private string strUser;
-        private string strAppR;
-        private string strAppC;
+        private string strApplication;
+        private string strUserComments;
         private string sUID;
 
         private static string EscapeWql(string value)
@@ -83,8 +83,8 @@ namespace AppApproval
             {    
                 
                 strUser = Convert.ToString(mo["User"]);
-                strAppR = Convert.ToString(mo["Application"]);
-                strAppC = Convert.ToString(mo["Comments"]);
+                strApplication = Convert.ToString(mo["Application"]);
+                strUserComments = Convert.ToString(mo["Comments"]);
 
                
             }
@@ -92,8 +92,8 @@ namespace AppApproval
             searcher.Dispose();
 
             lblUser.Text = strUser;
-            lblApplication.Text = strAppR;
-            lblComment.Text = strAppC;
+            lblApplication.Text = strApplication;
+            lblComment.Text = strUserComments;
         }
 
 
@@ -117,8 +117,8 @@ namespace AppApproval
                 foreach (ManagementObject mo in queryCollection)
                 {
                     strUser = Convert.ToString(mo["User"]);
-                    strAppR = Convert.ToString(mo["Application"]);
-                    strAppC = Convert.ToString(mo["Comments"]);
+                    strApplication = Convert.ToString(mo["Application"]);
+                    strUserComments = Convert.ToString(mo["Comments"]);
 
                     ManagementBaseObject inParams = mo.GetMethodParameters(sApprove);
                     // Add the input parameters.
@@ -159,12 +159,12 @@ namespace AppApproval
                             if (runbookParameter.Name == sRBPUserComments)
                             {
                                 runbookData.AppendFormat(@"<Parameter><ID>{0}</ID><Value>{1}</Value></Parameter>",
-                               runbookParameter.Id.ToString("B"), SecurityElement.Escape(strAppC));
+                               runbookParameter.Id.ToString("B"), SecurityElement.Escape(strUserComments));
                             }
                             if (runbookParameter.Name == sRBPApplication)
                             {
                                 runbookData.AppendFormat(@"<Parameter><ID>{0}</ID><Value>{1}</Value></Parameter>",
-                               runbookParameter.Id.ToString("B"), SecurityElement.Escape(strAppR));
+                               runbookParameter.Id.ToString("B"), SecurityElement.Escape(strApplication));
                             }
                             if (runbookParameter.Name == sRBPAppComments)
                             {
@@ -219,14 +219,14 @@ namespace AppApproval
                         }
                         else
                         {
-                            command.Parameters.Add(new CommandParameter(PSApplication, strAppR));
+                            command.Parameters.Add(new CommandParameter(PSApplication, strApplication));
                         }
                     if (string.IsNullOrEmpty(PSUserComments))
                         {
                         }
                         else
                         { 
-                            command.Parameters.Add(new CommandParameter(PSUserComments, strAppC));
+                            command.Parameters.Add(new CommandParameter(PSUserComments, strUserComments));
                         }
                     if (string.IsNullOrEmpty(PSAppComments))
                         {
